@@ -1,6 +1,11 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -120,6 +125,57 @@ public class MenuTests
 		Assert.Contains("[box] House Racers", Run("click Return"));
 		Run("click Options");
 		Assert.Contains("[box] House Racers", Run("click OK"));
+	}
+
+	[Fact]
+	public void UpdateCheckShowsANewerVersionElseNoUpdate()
+	{
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		string answer = "<HouseRacers><version>2</version></HouseRacers>";
+		HttpListener server = new HttpListener();
+		server.Prefixes.Add("http://*:" + port + "/");
+		server.Start();
+		Task.Run(() =>
+		{
+			while (server.IsListening)
+			{
+				HttpListenerContext context = server.GetContext();
+				if (answer == null)
+					context.Response.StatusCode = 404;
+				else
+					context.Response.OutputStream.Write(Encoding.UTF8.GetBytes(answer));
+				context.Response.Close();
+			}
+		});
+		IWebProxy before = HttpClient.DefaultProxy;
+		HttpClient.DefaultProxy = new WebProxy("http://localhost:" + port);
+		try
+		{
+			Trial();
+			Run("click Update");
+			Assert.Contains("[label] Update v.2 available.", Run(null));
+			Assert.Contains("[box] House Racers", Run("click Later"));
+			answer = "<HouseRacers><version>1</version></HouseRacers>";
+			Run("click Update");
+			Assert.Contains("[label] No update available or no internet connexion", Run(null));
+			Run("click Ok");
+			answer = null;
+			Run("click Update");
+			Assert.Contains("[label] No update available or no internet connexion", Run(null));
+			Run("click Ok");
+			answer = "<HouseRacers><version>3</version></HouseRacers>";
+			Run("click Update");
+			Run(null);
+			Assert.Contains("open url http://www.starfield.example\nquit\n", Run("click Update Now"));
+		}
+		finally
+		{
+			HttpClient.DefaultProxy = before;
+			server.Stop();
+		}
 	}
 
 	[Fact]

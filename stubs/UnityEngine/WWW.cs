@@ -1,4 +1,8 @@
-// Stand-in for the engine's web request.
+// Stand-in for the engine's web request: a real HTTP GET through .NET's HttpClient, which takes its proxy
+// from the http_proxy setting. It is done when the constructor returns.
+using System;
+using System.Net.Http;
+
 namespace UnityEngine
 {
 	public class WWW
@@ -9,7 +13,19 @@ namespace UnityEngine
 
 		public WWW(string url)
 		{
-			error = "not connected";
+			try
+			{
+				using HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+				using HttpResponseMessage response = client.GetAsync(url).Result;
+				if (response.IsSuccessStatusCode)
+					data = response.Content.ReadAsStringAsync().Result;
+				else
+					error = (int)response.StatusCode + " " + response.ReasonPhrase;
+			}
+			catch (AggregateException e)
+			{
+				error = e.GetBaseException().Message;
+			}
 			isDone = true;
 		}
 
