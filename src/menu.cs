@@ -1114,7 +1114,7 @@ public class menu : MonoBehaviour
 		if (Network.isServer)
 			Debug.Log("Local server connection disconnected");
 		else
-	        if (info == NetworkDisconnection.Disconnected)
+	        if (info == NetworkDisconnection.LostConnection)
 	            Debug.Log("Lost connection to the server");
 	        else
 	            Debug.Log("Successfully diconnected from the server");
