@@ -9,6 +9,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
+
 namespace UnityEngine
 {
 	public enum RPCMode { Server, Others, All }
@@ -169,10 +170,11 @@ namespace UnityEngine
 		public static void SetSendingEnabled(int group, bool enabled)
 		{
 			sending = enabled;
+			if (!enabled)
+				return;
 			List<Action> send = held;
 			held = new List<Action>();
-			if (enabled)
-				send.ForEach(s => s());
+			send.ForEach(s => s());
 		}
 
 		public static void SetLevelPrefix(int prefix)
