@@ -62,7 +62,7 @@ namespace UnityEngine
 		}
 
 		// the scripts on the scene's active objects
-		static List<MonoBehaviour> Scripts()
+		internal static List<MonoBehaviour> Scripts()
 		{
 			return objects.Where(o => o.active).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 		}
@@ -100,7 +100,12 @@ namespace UnityEngine
 		// calls the script's method of that name, private ones too, as the engine does
 		internal static void Call(object script, string method, params object[] args)
 		{
-			script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(script, args);
+			Method(script, method)?.Invoke(script, args);
+		}
+
+		internal static MethodInfo Method(object script, string method)
+		{
+			return script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 		}
 
 		// a message to every script of the scene (the network events)

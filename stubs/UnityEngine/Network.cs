@@ -221,10 +221,9 @@ namespace UnityEngine
 		// the [RPC] method of that name on the scripts of the scene's network views
 		internal static void Call(string name, object[] args)
 		{
-			foreach (GameObject o in Engine.objects.Where(o => o.GetComponent<NetworkView>() != null).ToList())
-				foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour>())
-					if (script.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.GetCustomAttribute<RPCAttribute>() != null)
-						Engine.Call(script, name, args);
+			foreach (MonoBehaviour script in Engine.Scripts().Where(s => s.networkView != null))
+				if (Engine.Method(script, name)?.GetCustomAttribute<RPCAttribute>() != null)
+					Engine.Call(script, name, args);
 		}
 
 		internal static string Write(object arg)
