@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal static List<string> lastScreen = new List<string>();
 		internal static string input;
 		internal static int sliders;
-		static List<(IEnumerator routine, float until)> coroutines = new List<(IEnumerator, float)>();
+		static List<(IEnumerator routine, float until, Coroutine self)> coroutines = new List<(IEnumerator, float, Coroutine)>();
 
 		// a new, empty scene
 		public static void Reset()
@@ -48,17 +48,22 @@ namespace UnityEngine
 				Call(b, "Start");
 			}
 			scene.ForEach(b => Call(b, "Update"));
-			var due = coroutines.Where(c => c.until <= Time.time).ToList();
+			var due = coroutines.Where(c => c.until <= Time.time && (c.routine.Current as Coroutine)?.running != true).ToList();
 			coroutines.RemoveAll(due.Contains);
-			due.ForEach(c => StartCoroutine(c.routine));
+			due.ForEach(c => StartCoroutine(c.routine, c.self));
 			Network.Dispatch();
 			foreach (MonoBehaviour b in scene)
 			{
 				GUI.enabled = true;
 				Call(b, "OnGUI");
 			}
+			// the scene is destroyed, and its scripts' coroutines with it
 			if (loadedLevel != null)
+			{
+				SendToAll("OnDestroy");
+				coroutines.Clear();
 				objects.Clear();
+			}
 		}
 
 		// the scripts on the scene's active objects
@@ -90,17 +95,22 @@ namespace UnityEngine
 			return rest;
 		}
 
-		// runs the routine to its next yield; a WaitForSeconds holds it until that much time has passed
-		internal static void StartCoroutine(IEnumerator routine)
+		// runs the routine to its next yield; a WaitForSeconds holds it until that much time has passed,
+		// a Coroutine until that one has ended
+		internal static Coroutine StartCoroutine(IEnumerator routine, Coroutine self = null)
 		{
-			if (routine.MoveNext())
-				coroutines.Add((routine, Time.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0)));
+			self = self ?? new Coroutine();
+			self.running = routine.MoveNext();
+			if (self.running)
+				coroutines.Add((routine, Time.time + ((routine.Current as WaitForSeconds)?.seconds ?? 0), self));
+			return self;
 		}
 
-		// calls the script's method of that name, private ones too, as the engine does
+		// calls the script's method of that name, private ones too, as the engine does; one that yields runs as a coroutine
 		internal static void Call(object script, string method, params object[] args)
 		{
-			Method(script, method)?.Invoke(script, args);
+			if (Method(script, method)?.Invoke(script, args) is IEnumerator routine)
+				StartCoroutine(routine);
 		}
 
 		internal static MethodInfo Method(object script, string method)

@@ -35,9 +35,9 @@ namespace UnityEngine
 	{
 		internal bool started;
 
-		public void StartCoroutine(IEnumerator routine)
+		public Coroutine StartCoroutine(IEnumerator routine)
 		{
-			Engine.StartCoroutine(routine);
+			return Engine.StartCoroutine(routine);
 		}
 	}
 

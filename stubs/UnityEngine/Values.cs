@@ -99,6 +99,12 @@ namespace UnityEngine
 		}
 	}
 
+	// a started coroutine: yielding it holds the one that yields until it has ended
+	public class Coroutine
+	{
+		internal bool running;
+	}
+
 	public class WaitForSeconds
 	{
 		internal float seconds;
