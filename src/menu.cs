@@ -835,7 +835,7 @@ public class menu : MonoBehaviour
       	}
       	
 		//client list....
-		for(int i=0; i<Network.connections.Length; i++)
+		for(int i=0; i<netplayers.Count; i++)
 		{
 			string j = netplayers[i].playername;
 			
@@ -1047,7 +1047,7 @@ public class menu : MonoBehaviour
 		{
 			for(int i=0; i<netplayers.Count; i++)
 			{
-				if(netplayers[i].netplayer.ipAddress == player.ipAddress)
+				if(netplayers[i].netplayer == player)
 				{
 					netplayers[i].playername = name;
 					netplayers[i].readystatus = ready;
@@ -1071,7 +1071,7 @@ public class menu : MonoBehaviour
 		}
 	}
 	
-	[RPC] void RPC_GoLevel(string levelname, int levelprefix)
+	[RPC] IEnumerator RPC_GoLevel(string levelname, int levelprefix)
 	{
 				//turn off outgoing network messages
                 Network.SetSendingEnabled(0,false);
@@ -1082,7 +1082,7 @@ public class menu : MonoBehaviour
         
                 Application.LoadLevel(levelname);
         
-                StartCoroutine(sleep());
+                yield return StartCoroutine(sleep());
 
                 
                 
@@ -1097,6 +1097,13 @@ public class menu : MonoBehaviour
 	IEnumerator sleep()
 	{
    		yield return new WaitForSeconds(3.0f);
+	}
+	
+	//the level's scene has replaced this one: let network messages through again
+	void OnDestroy()
+	{
+		Network.isMessageQueueRunning = true;
+		Network.SetSendingEnabled(0,true);
 	}
 	
 	
@@ -1147,7 +1154,7 @@ public class menu : MonoBehaviour
 		
 		for(int i=0; i<netplayers.Count; i++)
 		{
-			if(netplayers[i].netplayer.ipAddress == player.ipAddress)
+			if(netplayers[i].netplayer == player)
 				existing = true;
 		}
 		if(!existing)
@@ -1317,6 +1324,8 @@ public class menu : MonoBehaviour
 				else
 						needupdate = false;
 			}
+			else
+				needupdate = false;
 		    
 		}
 		else
