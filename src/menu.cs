@@ -128,7 +128,7 @@ public class menu : MonoBehaviour
 		
 		cars = new showroomcars[7];
 
-		for(int i=0; i<7; i++)
+		for(int i=0; i<cars.Length; i++)
 			cars[i] = new showroomcars();
 
 		cars[0].initialpos = showroom.transform.position;
@@ -344,7 +344,7 @@ public class menu : MonoBehaviour
 		GUI.Label(volumemusiclabel, "Music " + HouseRacers.musicvolume);
 			
 		Rect volumemusicbar = new Rect(box_x + 40 , box_y + 180, 220, 20);
-		int volmusic = (int)GUI.HorizontalSlider (volumemusicbar, (float)HouseRacers.musicvolume, 0f, 100.0f);
+		int volmusic = (int)GUI.HorizontalSlider (volumemusicbar, HouseRacers.musicvolume, 0f, 100.0f);
 		
 		if(volmusic != HouseRacers.musicvolume)
 		{
@@ -360,7 +360,7 @@ public class menu : MonoBehaviour
 		GUI.Label(volumesoundslabel, "Sounds " + HouseRacers.soundsvolume);
 			
 		Rect volumesoundsbar = new Rect(box_x + 40 , box_y + 220, 220, 20);
-		int volsounds = (int)GUI.HorizontalSlider (volumesoundsbar, (float)HouseRacers.soundsvolume, 0f, 100.0f);
+		int volsounds = (int)GUI.HorizontalSlider (volumesoundsbar, HouseRacers.soundsvolume, 0f, 100.0f);
 		
 		if(volsounds != HouseRacers.soundsvolume)
 		{
@@ -488,8 +488,7 @@ public class menu : MonoBehaviour
 		GUI.Label(opolabel, "Oponents " + HouseRacers.numAIoponents);
 				
 		Rect opobar = new Rect(menu1.x + 20, menu1.y + 30, 160, 10);
-		int val = (int)GUI.HorizontalSlider (opobar, (float)HouseRacers.numAIoponents, 1f, 5.0f);
-		HouseRacers.numAIoponents = val;
+		HouseRacers.numAIoponents = (int)GUI.HorizontalSlider (opobar, HouseRacers.numAIoponents, 1f, 5.0f);
 			
 			
         GUI.enabled =true;
@@ -499,8 +498,7 @@ public class menu : MonoBehaviour
 			GUI.Label(laplabel, "Laps " + HouseRacers.numLaps);
 				
 		Rect lapbar = new Rect(menu1.x + 20 + 200, menu1.y + 30, 160, 10);
-	    int val2 = (int)GUI.HorizontalSlider (lapbar, (float)(HouseRacers.numLaps), 1f, 10f);
-		HouseRacers.numLaps = val2;
+	    HouseRacers.numLaps = (int)GUI.HorizontalSlider (lapbar, HouseRacers.numLaps, 1f, 10f);
 		
 		
 		levelw = (Screen.width) * 10.0f / 100.0f ;
@@ -701,7 +699,7 @@ public class menu : MonoBehaviour
         
         //ok button
         
-        string txtok = "noset";
+        string txtok;
         
         if(game == gamemode.singleplayer)
         	txtok = "Go!";
@@ -837,7 +835,6 @@ public class menu : MonoBehaviour
 		//client list....
 		for(int i=0; i<netplayers.Count; i++)
 		{
-			string j = netplayers[i].playername;
 			
 			GUIStyle style = new GUIStyle();
 	
@@ -856,7 +853,7 @@ public class menu : MonoBehaviour
 			
 			
 			Rect player = new Rect(menu.x + 20, menu.y + 40 + (20 * i), 100, 20);
-			GUI.Label(player, j);
+			GUI.Label(player, netplayers[i].playername);
 			
 			Rect ready_rect = new Rect(menu.x + 20 + 100, menu.y + 40 + (20 * i), 100, 20);
 			
@@ -1304,11 +1301,10 @@ public class menu : MonoBehaviour
 		// This code checks the link to the XML, get it's text and creates a node out of it
 		if (www.error == null)
 		{
-		    string rawdata = www.data;
 		   
 		    XmlDocument xml = new XmlDocument();
 		    xml.XmlResolver = null;
-		    xml.LoadXml(rawdata);
+		    xml.LoadXml(www.data);
 
 		    XmlNode gfNode = xml.GetElementsByTagName("HouseRacers")[0];
 
@@ -1558,7 +1554,7 @@ public class menu : MonoBehaviour
 		int logoWidth = DreamLandLogo.width;
 		int logoHeight = DreamLandLogo.height;
 		
-		float ratio = (float)(logoWidth) / (float)(logoHeight);
+		float ratio = (float)logoWidth / logoHeight;
 		
 		float nwidth = (Screen.width * 15.0f / 100.0f);
 		float nheight = (1.0f / ratio) * nwidth;
