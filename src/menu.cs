@@ -369,8 +369,8 @@ public class menu : MonoBehaviour
 			PlayClick();
 		}		
 		
-		Rect unittest = new Rect(box_x + (boxwidth - buttonwidth), box_y + 360, buttonwidth * 2, buttonheight);
-		if (GUI.Button(unittest, "OK"))
+		Rect okbtn = new Rect(box_x + (boxwidth - buttonwidth), box_y + 360, buttonwidth * 2, buttonheight);
+		if (GUI.Button(okbtn, "OK"))
 		{
 			PlayClick();
 			activemenu = menus.intro;		
@@ -1247,8 +1247,8 @@ public class menu : MonoBehaviour
 		GUI.Box(menu, "License Valid");
 
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		Rect vlid = new Rect(menu.x, menu.y + 35, 400, 20);
-		GUI.Label(vlid, "Thank you for purchasing House Racers!");
+		Rect msg = new Rect(menu.x, menu.y + 35, 400, 20);
+		GUI.Label(msg, "Thank you for purchasing House Racers!");
 
 		Rect okbutton = new Rect(menu.x + (menu.width / 2) - 50, menu.y + 85, 100, 20);
 		
@@ -1306,14 +1306,14 @@ public class menu : MonoBehaviour
 		    xml.XmlResolver = null;
 		    xml.LoadXml(www.data);
 
-		    XmlNode gfNode = xml.GetElementsByTagName("HouseRacers")[0];
+		    XmlNode houseracersNode = xml.GetElementsByTagName("HouseRacers")[0];
 
-		    Debug.Log("XML-" + (gfNode != null ? gfNode.OuterXml : ""));
-			if(gfNode != null)
+		    Debug.Log("XML-" + (houseracersNode != null ? houseracersNode.OuterXml : ""));
+			if(houseracersNode != null)
 			{
-				availableupdateversion = int.Parse(gfNode.FirstChild.InnerText);
+				availableupdateversion = int.Parse(houseracersNode.FirstChild.InnerText);
 				
-				Debug.Log("version=" + gfNode.FirstChild.InnerText);
+				Debug.Log("version=" + houseracersNode.FirstChild.InnerText);
 				
 				if(availableupdateversion > HouseRacers.version) 
 					needupdate = true;
@@ -1479,28 +1479,28 @@ public class menu : MonoBehaviour
 		
 		
 		
-		Rect snd4 = new Rect(menu.x, menu.y + spacer, 400, 20);
-		GUI.Label(snd4, "Special Thanks");
+		Rect thanks4 = new Rect(menu.x, menu.y + spacer, 400, 20);
+		GUI.Label(thanks4, "Special Thanks");
 		spacer +=15;
 		
-		Rect snd41 = new Rect(menu.x, menu.y + spacer, 400, 20);
-		GUI.Label(snd41, "Anna,Bella,Carl,Dora,Emil,Flora,Gus");
+		Rect thanks41 = new Rect(menu.x, menu.y + spacer, 400, 20);
+		GUI.Label(thanks41, "Anna,Bella,Carl,Dora,Emil,Flora,Gus");
 		spacer +=15;
 		
-		Rect snd42 = new Rect(menu.x, menu.y + spacer, 400, 20);
-		GUI.Label(snd42, "Hana,Ivo,Jonas,Kira,Lena");
+		Rect thanks42 = new Rect(menu.x, menu.y + spacer, 400, 20);
+		GUI.Label(thanks42, "Hana,Ivo,Jonas,Kira,Lena");
 		spacer +=15;
 		
-		Rect snd43 = new Rect(menu.x, menu.y + spacer, 400, 20);
-		GUI.Label(snd43, "Milo,Nils,Olga");
+		Rect thanks43 = new Rect(menu.x, menu.y + spacer, 400, 20);
+		GUI.Label(thanks43, "Milo,Nils,Olga");
 		spacer +=15;
 		
-		Rect snd44 = new Rect(menu.x, menu.y + spacer, 400, 20);
-		GUI.Label(snd44, "Pia & Rolf");
+		Rect thanks44 = new Rect(menu.x, menu.y + spacer, 400, 20);
+		GUI.Label(thanks44, "Pia & Rolf");
 		spacer +=15;
 		
-		Rect snd5 = new Rect(menu.x, menu.y + spacer, 400, 20);
-		GUI.Label(snd5, "...and many others!");
+		Rect thanks5 = new Rect(menu.x, menu.y + spacer, 400, 20);
+		GUI.Label(thanks5, "...and many others!");
 		spacer +=15;
 		
 		
